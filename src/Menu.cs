@@ -1,0 +1,31 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Main menu: Start loads Level1, Exit quits the application.
+/// </summary>
+public class Menu : MonoBehaviour
+{
+    [SerializeField]
+    private Button StartButton_;
+    [SerializeField]
+    private Button ExitButton_;
+    void Start()
+    {
+        // Listeners are added in Start, so both buttons must be assigned in the Inspector.
+        StartButton_.onClick.AddListener(StartBut
+    );
+        ExitButton_.onClick.AddListener(ExitBut);
+    }
+    void StartBut ()
+    {
+        SceneManager.LoadScene("Level1");
+    }
+    void ExitBut()
+    {
+        // Application.Quit has no effect in the Editor, so the log line is the only sign it ran.
+        Application.Quit();
+        Debug.Log(123);
+    }
+}
