@@ -20,6 +20,9 @@ public class Time1_ : MonoBehaviour
         // The check reads the level 1 score, which is static and carries over between scenes.
         if (TimeString_ == "0" && MoneyDestroy_.score == 14)
         {
+            // The reloaded Level2 starts a new countdown, or it would reload again at once.
+            Time = 120;
+            TimeString_ = "1";
             SceneManager.LoadScene("Level2");
         }
         if (TimeString_ == "0" && MoneyDestroy_.score != 14)

@@ -199,8 +199,13 @@ public class GameTests
         Time1_.Time = 0.01f;
         Engine.Step();
         Assert.Equal("Level2", Scene);
-        Make("Clock").AddComponent<Time1_>();
+        var again = Make("Clock");
+        again.AddComponent<Time1_>();
+        Engine.Step();
+        Assert.True(again != null);
+        Assert.Equal(new[] { "Time: 1 min" }, Engine.Shown);
         MoneyDestroy_.score = 13;
+        Time1_.Time = 0.01f;
         Engine.Step();
         Assert.Equal("Menu", Scene);
     }
