@@ -20,6 +20,12 @@ public class Menu : MonoBehaviour
     }
     void StartBut ()
     {
+        // A new game: the score and the clocks are static, so clear what the last game left.
+        MoneyDestroy_.score = 0;
+        Time_.Time = 120;
+        Time_.TimeString_ = "2";
+        Time1_.Time = 120;
+        Time1_.TimeString_ = "1";
         SceneManager.LoadScene("Level1");
     }
     void ExitBut()

@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 /// <summary>
 /// The score is static, so it survives scene loads and is shared by every instance.
+/// Menu's Start clears it for a new game.
 /// </summary>
 public class MoneyDestroy_ : MonoBehaviour
 {

@@ -49,8 +49,22 @@ public class GameTests
     [Fact]
     public void MenuStartLoadsLevel1()
     {
+        // What an earlier game left: 14 coins and both clocks run out.
+        MoneyDestroy_.score = 14;
+        Time_.Time = Time1_.Time = 0;
+        Time_.TimeString_ = Time1_.TimeString_ = "0";
         BuildMenu().start.onClick.Invoke();
         Assert.Equal("Level1", Scene);
+
+        var player = Make("Player", 9, 9);
+        player.AddComponent<MoneyDestroy_>();
+        player.AddComponent<Time_>();
+        player.AddComponent<Time1_>();
+        Engine.Send("OnTriggerEnter2D", player, Make("Wall"));
+        Engine.Step();
+        Assert.Equal("Level1", Scene);
+        AssertAt(9, 9, player);
+        Assert.Equal(new[] { "Score: 0 / 14 coins", "Time: 2 min(s)", "Time: 1 min" }, Engine.Shown);
     }
 
     [Fact]
