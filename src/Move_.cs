@@ -14,9 +14,9 @@ public class Move_ : MonoBehaviour
     {
         // A new coroutine starts every frame, and each one moves the object once after 3 seconds.
         // So motion begins 3 seconds in and then runs about once per frame.
-        StartCoroutine(EM());
+        StartCoroutine(MoveAfterDelay());
     }
-    IEnumerator EM() 
+    IEnumerator MoveAfterDelay()
     {
           yield return new WaitForSeconds(3);
             transform.position -= new Vector3(Move, 0, 0)* Time.deltaTime;

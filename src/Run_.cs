@@ -13,9 +13,9 @@ public class Run_ : MonoBehaviour
     {
         // One coroutine is started per frame, each moving the object once after its delay, giving
         // steady motion after a 3-second lag.
-        StartCoroutine(En());
+        StartCoroutine(MoveAfterDelay());
     }
-    IEnumerator En()
+    IEnumerator MoveAfterDelay()
     {
         yield return new WaitForSeconds(3);
         transform.position += new Vector3(speed, 0, 0) * Time.deltaTime;
